@@ -107,16 +107,15 @@ namespace WindowsApplication1
 
 			String sTmp = Program.ReadReg("Groups");
 			if (sTmp!="") {
-				// Environment.NewLine.Substring(1,1) is the line-feed character; every registry
-				// list in this form is split and joined on it, so the four group lists must stay
-				// in step, entry for entry.
-				string[] values = sTmp.Split((Environment.NewLine.Substring(1,1)).ToCharArray());
+				// Every registry list in this form is split and joined on the line-feed character,
+				// so the four group lists must stay in step, entry for entry.
+				string[] values = sTmp.Split("\n".ToCharArray());
 				sTmp = Program.ReadReg("GroupAddr");
-				string[] values1 = sTmp.Split((Environment.NewLine.Substring(1,1)).ToCharArray());
+				string[] values1 = sTmp.Split("\n".ToCharArray());
 				sTmp = Program.ReadReg("GroupType");
-				string[] values2 = sTmp.Split((Environment.NewLine.Substring(1,1)).ToCharArray());
+				string[] values2 = sTmp.Split("\n".ToCharArray());
 				sTmp = Program.ReadReg("GroupDN");
-				string[] values3 = sTmp.Split((Environment.NewLine.Substring(1,1)).ToCharArray());
+				string[] values3 = sTmp.Split("\n".ToCharArray());
 
 				// Each group's row is built from the same index in all four lists; a list shorter
 				// than Groups would throw here.
@@ -138,7 +137,7 @@ namespace WindowsApplication1
 			} else {
 				// Only the first line of Mode is used; any value other than "All" or "Internal"
 				// falls back to the group mode.
-				string[] values = sTmp.Split((Environment.NewLine.Substring(1,1)).ToCharArray());
+				string[] values = sTmp.Split("\n".ToCharArray());
 				sTmp="";
 				try {
 					sTmp=values[0];
@@ -176,19 +175,19 @@ namespace WindowsApplication1
 				// The separator goes only between items, so a list of n groups gives n entries
 				// after splitting, with no trailing empty one.
 				if (i < (this.listView1.Items.Count - 1)) {
-					sTmp += Environment.NewLine.Substring(1,1);
-					sTmp2 += Environment.NewLine.Substring(1,1);
-					sTmp3 += Environment.NewLine.Substring(1,1);
-					sTmp4 += Environment.NewLine.Substring(1,1);
+					sTmp += "\n";
+					sTmp2 += "\n";
+					sTmp3 += "\n";
+					sTmp4 += "\n";
 				}
 			}
-			string[] myArray = sTmp.Split((Environment.NewLine.Substring(1,1)).ToCharArray());
+			string[] myArray = sTmp.Split("\n".ToCharArray());
 			Program.WriteReg("Groups",myArray);
-			myArray = sTmp2.Split((Environment.NewLine.Substring(1,1)).ToCharArray());
+			myArray = sTmp2.Split("\n".ToCharArray());
 			Program.WriteReg("GroupAddr",myArray);
-			myArray = sTmp3.Split((Environment.NewLine.Substring(1,1)).ToCharArray());
+			myArray = sTmp3.Split("\n".ToCharArray());
 			Program.WriteReg("GroupType",myArray);
-			myArray = sTmp4.Split((Environment.NewLine.Substring(1,1)).ToCharArray());
+			myArray = sTmp4.Split("\n".ToCharArray());
 			Program.WriteReg("GroupDN",myArray);
 		}
 
@@ -296,6 +295,7 @@ namespace WindowsApplication1
 				Form3 Form3_box = new Form3();
 
 				Form3_box.Text = Program.sAppName + " setup - Group: " + item.Text;
+				Form3_box.sGroupDN = item.SubItems[3].Text;
 				Form3_box.ShowDialog();
 				Cursor = Cursors.Default;
 			}
@@ -334,7 +334,7 @@ namespace WindowsApplication1
 					}
 					// Splitting on line feed turns the single mode name into a one-entry array in
 					// the form WriteReg takes.
-					string[] myArray = sTmp.Split((Environment.NewLine.Substring(1,1)).ToCharArray());
+					string[] myArray = sTmp.Split("\n".ToCharArray());
 					Program.WriteReg("Mode",myArray);
 					//now update styles
 					Font bold = new Font(Clicked.Font.FontFamily, Clicked.Font.Size, FontStyle.Bold);
@@ -349,8 +349,6 @@ namespace WindowsApplication1
 					rbInt.Checked = false;
 					rbAll.Checked = false;
 					Clicked.Checked = true;
-					bold.Dispose();
-					norm.Dispose();
 				}
 				this.blnRealClick = true;
 			}
