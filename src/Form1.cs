@@ -94,6 +94,7 @@ namespace WindowsApplication1
 					j += 1;
 				}
 			}
+			Form2_box.Dispose();
 		}
 
 		private void cmdRefreshRules_Click(System.Object sender, System.EventArgs e)
