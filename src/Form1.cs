@@ -71,7 +71,7 @@ namespace WindowsApplication1
 							list1Item.SubItems.Add(itemx.SubItems[i].Text);
 							i += 1;
 						}
-						itemy = this.listView1.Items.Add(list1Item);
+						this.listView1.Items.Add(list1Item);
 						//sort and highlight
 						SaveSettings();
 						RestoreSettings();
@@ -199,7 +199,6 @@ namespace WindowsApplication1
 				x = this.listView1.SelectedItems.Count;
 				this.cmdDeleteAll.Enabled = (this.listView1.Items.Count > 0);
 				if (x > 0) {
-					int i = this.listView1.SelectedItems[0].Index;
 					this.cmdDelete.Enabled = true;
 					this.cmdShowMembers.Enabled = true;
 				} else {
